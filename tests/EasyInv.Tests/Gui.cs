@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EasyInv;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EasyInv.Tests
+{
+    /// <summary>
+    /// Drives the program's own windows the way a user does: every test body runs on one UI
+    /// thread, and a WinForms timer answers each modal window (a screen or a message box) in
+    /// turn while the code that opened it waits.
+    /// </summary>
+    public static class Gui
+    {
+        static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Gui()
+        {
+            Thread UiThread = new Thread(() => { foreach (Action Job in Work.GetConsumingEnumerable()) Job(); });
+            UiThread.IsBackground = true;
+            UiThread.SetApartmentState(ApartmentState.STA);
+            UiThread.Start();
+        }
+
+        /// <summary>The text of every message box answered by the last Drive.</summary>
+        public static List<string> Messages = new List<string>();
+
+        /// <summary>Runs a test body on the UI thread.</summary>
+        public static void Run(Action Body)
+        {
+            Exception Failure = null;
+            ManualResetEvent Done = new ManualResetEvent(false);
+            Work.Add(() =>
+            {
+                try { Body(); }
+                catch (Exception e) { Failure = e; }
+                finally
+                {
+                    foreach (Form Left in Application.OpenForms.Cast<Form>().ToList())
+                        Left.Dispose();
+                    Done.Set();
+                }
+            });
+            Assert.True(Done.WaitOne(TimeSpan.FromMinutes(2)), "the UI thread did not finish");
+            if (Failure != null)
+                throw new Exception("UI test failed", Failure);
+        }
+
+        /// <summary>
+        /// Calls Start, which opens a modal window, and answers the windows that come up in the
+        /// order of Steps. Each step waits for its window to be the newest visible one.
+        /// </summary>
+        public static void Drive(Action Start, params Step[] Steps)
+        {
+            Messages = new List<string>();
+            int Next = 0;
+            Exception Failure = null;
+            DateTime Deadline = DateTime.Now.AddSeconds(40);
+            System.Windows.Forms.Timer Ticker = new System.Windows.Forms.Timer();
+            Ticker.Interval = 100;
+            Ticker.Tick += (s, e) =>
+            {
+                if (Next >= Steps.Length)
+                    return;
+                Form Top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
+                if (DateTime.Now > Deadline)
+                {
+                    Failure = Failure ?? new TimeoutException("step " + Next + " waited for " + Steps[Next].Name + ", the newest window is " + (Top == null ? "none" : Top.GetType().Name));
+                    Next = Steps.Length;
+                    foreach (Form Left in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        Left.Dispose();
+                    return;
+                }
+                if (Top == null || !Steps[Next].Matches(Top))
+                    return;
+                Step Current = Steps[Next++];
+                try { Current.Act(Top); }
+                catch (Exception ex) { Failure = Failure ?? ex; }
+            };
+            Ticker.Start();
+            try { Start(); }
+            finally { Ticker.Stop(); Ticker.Dispose(); }
+            if (Failure != null)
+                throw new Exception("driving failed", Failure);
+            Assert.True(Next == Steps.Length, "only " + Next + " of " + Steps.Length + " steps were reached");
+        }
+
+        /// <summary>Opens the program as Program.Main does and drives it.</summary>
+        public static void Start(params Step[] Steps)
+        {
+            Drive(() => Application.Run(new frmMain()), Steps);
+        }
+
+        /// <summary>Clicks a button while Steps answer what it opens.</summary>
+        public static void Click(Button TheButton, params Step[] Steps)
+        {
+            Drive(() => TheButton.PerformClick(), Steps);
+        }
+
+        /// <summary>A private or internal field of a form.</summary>
+        public static T Get<T>(object Owner, string Name)
+        {
+            return (T)Owner.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
+        }
+
+        /// <summary>Calls a private handler of a form, as its control's event would.</summary>
+        public static void Call(object Owner, string Name, params object[] Args)
+        {
+            Owner.GetType().GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Owner, Args);
+        }
+
+        /// <summary>
+        /// A new empty data folder that clsStorage points at, as on a first run.
+        /// </summary>
+        public static string NewDataDir()
+        {
+            string Dir = Path.Combine(Path.GetTempPath(), "easyinv-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            clsStorage.DataDir = Dir;
+            clsStorage.GeneralDir = null;
+            clsStorage.Password = null;
+            clsStorage.UseProductSKUs = false;
+            clsStorage.EmployeesReadOnly = clsStorage.OrdersReadOnly = clsStorage.ProductsReadOnly = clsStorage.CustomersReadOnly = false;
+            return Dir;
+        }
+
+        /// <summary>
+        /// A data folder that has been used before: its location is saved, its folders exist and
+        /// it holds the given password (empty for none).
+        /// </summary>
+        public static string UsedDataDir(string Password = "")
+        {
+            string Dir = NewDataDir();
+            clsStorage.SaveDataLocation(Dir);
+            new frmMain().CheckDirs();
+            clsStorage.Password = new clsStorage.PasswordClass(Password);
+            clsStorage.SavePassword();
+            return Dir;
+        }
+
+        public static string Combine(params string[] Parts)
+        {
+            return string.Join("/", Parts).Replace('\\', '/');
+        }
+    }
+
+    /// <summary>One window to wait for and what to do with it.</summary>
+    public class Step
+    {
+        public string Name;
+        public Func<Form, bool> Matches;
+        public Action<Form> Act;
+
+        /// <summary>Waits for a screen of type T.</summary>
+        public static Step On<T>(Action<T> Act) where T : Form
+        {
+            return new Step { Name = typeof(T).Name, Matches = f => f is T, Act = f => Act((T)f) };
+        }
+
+        /// <summary>Waits for a message box, keeps its text and presses the named button.</summary>
+        public static Step Box(string Button = "OK", string Expected = null)
+        {
+            return new Step
+            {
+                Name = "a message box" + (Expected == null ? "" : " saying " + Expected),
+                Matches = f => f.GetType().Name.Contains("MessageBox"),
+                Act = f =>
+                {
+                    string Text = Gui.Get<string>(f, "msgbox_text");
+                    Gui.Messages.Add(Text);
+                    if (Expected != null)
+                        Assert.Contains(Expected, Text);
+                    All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == Button).PerformClick();
+                }
+            };
+        }
+
+        static IEnumerable<Control> All(Control Parent)
+        {
+            foreach (Control Child in Parent.Controls)
+            {
+                yield return Child;
+                foreach (Control Grandchild in All(Child))
+                    yield return Grandchild;
+            }
+        }
+    }
+}
