@@ -62,13 +62,14 @@ namespace EasyInv.Tests
         {
             Messages = new List<string>();
             int Next = 0;
+            bool Pending = false;
             Exception Failure = null;
             DateTime Deadline = DateTime.Now.AddSeconds(40);
             System.Windows.Forms.Timer Ticker = new System.Windows.Forms.Timer();
             Ticker.Interval = 100;
             Ticker.Tick += (s, e) =>
             {
-                if (Next >= Steps.Length)
+                if (Next >= Steps.Length || Pending)
                     return;
                 Form Top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
                 if (DateTime.Now > Deadline)
@@ -82,8 +83,15 @@ namespace EasyInv.Tests
                 if (Top == null || !Steps[Next].Matches(Top))
                     return;
                 Step Current = Steps[Next++];
-                try { Current.Act(Top); }
-                catch (Exception ex) { Failure = Failure ?? ex; }
+                // Posted rather than run here: a Mono timer does not tick again while its own
+                // handler is running, and the act may open a modal window that later steps answer
+                Pending = true;
+                Top.BeginInvoke((Action)(() =>
+                {
+                    Pending = false;
+                    try { Current.Act(Top); }
+                    catch (Exception ex) { Failure = Failure ?? ex; }
+                }));
             };
             Ticker.Start();
             try { Start(); }
@@ -146,10 +154,6 @@ namespace EasyInv.Tests
             return Dir;
         }
 
-        public static string Combine(params string[] Parts)
-        {
-            return string.Join("/", Parts).Replace('\\', '/');
-        }
     }
 
     /// <summary>One window to wait for and what to do with it.</summary>
@@ -166,7 +170,7 @@ namespace EasyInv.Tests
         }
 
         /// <summary>Waits for a message box, keeps its text and presses the named button.</summary>
-        public static Step Box(string Button = "OK", string Expected = null)
+        public static Step Box(string Button = "OK", string Expected = null, Action Before = null)
         {
             return new Step
             {
@@ -178,7 +182,24 @@ namespace EasyInv.Tests
                     Gui.Messages.Add(Text);
                     if (Expected != null)
                         Assert.Contains(Expected, Text);
+                    if (Before != null)
+                        Before();
                     All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == Button).PerformClick();
+                }
+            };
+        }
+
+        /// <summary>Waits for a folder browser and chooses Folder in it.</summary>
+        public static Step Folder(string Folder)
+        {
+            return new Step
+            {
+                Name = "a folder browser",
+                Matches = f => f.GetType().Name == "DialogForm" && Gui.Get<CommonDialog>(f, "owner") is FolderBrowserDialog,
+                Act = f =>
+                {
+                    ((FolderBrowserDialog)Gui.Get<CommonDialog>(f, "owner")).SelectedPath = Folder;
+                    f.DialogResult = DialogResult.OK;
                 }
             };
         }
