@@ -336,7 +336,7 @@ namespace EasyInv
                     for (int ProductOrderNum = 0; ProductOrderNum < clsStorage.Products[TargetProductNum].Order.Count; ProductOrderNum++)
                     {
                         OrderNum = clsStorage.Products[TargetProductNum].Order[ProductOrderNum].ID - 1;
-                        if (OrderNum < clsStorage.TotalProducts)
+                        if (OrderNum < clsStorage.TotalOrders)
                         {
                             CurrentItem = new ListViewItem();
                             CurrentItem.Text = Convert.ToString(OrderNum + 1);

@@ -69,15 +69,19 @@ namespace EasyInv.Tests
             Ticker.Interval = 100;
             Ticker.Tick += (s, e) =>
             {
-                if (Next >= Steps.Length || Pending)
+                if ((Next >= Steps.Length && Failure == null) || Pending)
                     return;
                 Form Top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
                 if (DateTime.Now > Deadline)
-                {
                     Failure = Failure ?? new TimeoutException("step " + Next + " waited for " + Steps[Next].Name + ", the newest window is " + (Top == null ? "none" : Top.GetType().Name));
+                if (Failure != null)
+                {
+                    // Give up: close the windows one by one, newest first, so the modal loops end
                     Next = Steps.Length;
-                    foreach (Form Left in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        Left.Dispose();
+                    if (Top != null && Top.GetType().Name.Contains("MessageBox"))
+                        Top.DialogResult = DialogResult.Yes;
+                    else if (Top != null)
+                        Top.Close();
                     return;
                 }
                 if (Top == null || !Steps[Next].Matches(Top))
