@@ -1139,6 +1139,18 @@ namespace EasyInv
         }
 
         // Global functions
+
+        // Mono prints text in points but lines in hundredths of an inch; drawing in points
+        // scaled to hundredths puts both where the printouts lay them out
+        static public void SetPrintUnits(Graphics PageGraphics)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                PageGraphics.PageUnit = GraphicsUnit.Point;
+                PageGraphics.ScaleTransform(0.72f, 0.72f);
+            }
+        }
+
         static public char ConvertToChar(string text)
         {
             char tempChar;

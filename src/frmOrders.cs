@@ -1522,6 +1522,8 @@ namespace EasyInv
         /// </summary>
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsStorage.SetPrintUnits(e.Graphics);
+
             Font NormalFont, BoldedFont, ActiveFont;
             PointF CurrentLocation;
 

@@ -687,6 +687,8 @@ namespace EasyInv
         /// </summary>
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsStorage.SetPrintUnits(e.Graphics);
+
             // Later pages have no header, so rows start at the top margin. PrintOutProducts and
             // PrintOutTotals detect that exact Y to draw the top border of the grid.
             if (PrintStatus == 1)

@@ -193,19 +193,24 @@ namespace EasyInv.Tests
             };
         }
 
-        /// <summary>Waits for a folder browser and chooses Folder in it.</summary>
-        public static Step Folder(string Folder)
+        /// <summary>Waits for a common dialog of type T (a folder browser, a print dialog), sets it up and presses OK.</summary>
+        public static Step Dialog<T>(Action<T> Act) where T : CommonDialog
         {
             return new Step
             {
-                Name = "a folder browser",
-                Matches = f => f.GetType().Name == "DialogForm" && Gui.Get<CommonDialog>(f, "owner") is FolderBrowserDialog,
+                Name = "a " + typeof(T).Name,
+                Matches = f => f.GetType().Name == "DialogForm" && Gui.Get<CommonDialog>(f, "owner") is T,
                 Act = f =>
                 {
-                    ((FolderBrowserDialog)Gui.Get<CommonDialog>(f, "owner")).SelectedPath = Folder;
+                    Act((T)Gui.Get<CommonDialog>(f, "owner"));
                     f.DialogResult = DialogResult.OK;
                 }
             };
+        }
+
+        public static Step Folder(string Folder)
+        {
+            return Dialog<FolderBrowserDialog>(d => d.SelectedPath = Folder);
         }
 
         static IEnumerable<Control> All(Control Parent)
