@@ -295,7 +295,7 @@ namespace EasyInv
 
                 if (clsStorage.Password.Password.Length >= 6)
                 {
-                    ShowScreen(new frmPasswordRequest(this));
+                    new frmPasswordRequest(this).ShowDialog(this);
 
                     // A wrong password has already ended the program
                     if (this.IsDisposed)
@@ -303,8 +303,10 @@ namespace EasyInv
                 }
             }
             else
-                ShowScreen(new frmPassword(this));
+                new frmPassword(this).ShowDialog(this);
 
+            // Under Mono these dialogs dispose themselves as they close, which can leave the menu disabled
+            this.Enabled = true;
             clsStorage.LoadActualData();
         }
 
@@ -392,8 +394,13 @@ namespace EasyInv
         {
             Screen.ShowDialog(this);
 
-            // Under Mono a dialog that disposes itself as it closes can leave the menu disabled
-            this.Enabled = true;
+            // Under Mono a dialog that disposes itself as it closes can leave the menu disabled;
+            // a screen that ended the program has disposed the menu, whose loop Mono's quit can
+            // then no longer reach, so the process ends here
+            if (this.IsDisposed)
+                Environment.Exit(0);
+            else
+                this.Enabled = true;
         }
 
         public void CheckDirs()
