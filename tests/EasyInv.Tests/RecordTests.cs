@@ -62,6 +62,18 @@ namespace EasyInv.Tests
             };
         }
 
+        /// <summary>Tax 8 %, a 10 % discount and shipping 5, each typed and left as a user does.</summary>
+        static void TaxDiscountShipping(frmOrders o)
+        {
+            o.txtTax.Text = "8";
+            Gui.Call(o, "txtTax_Leave", o.txtTax, EventArgs.Empty);
+            o.cmbDiscountType.SelectedIndex = 1;
+            o.txtDiscount.Text = "10";
+            Gui.Call(o, "txtDiscount_Leave", o.txtDiscount, EventArgs.Empty);
+            o.txtShipping.Text = "5";
+            Gui.Call(o, "txtShipping_Leave", o.txtShipping, EventArgs.Empty);
+        }
+
         public static Step[] Steps(params object[] Parts)
         {
             return Parts.SelectMany(p => p is Step ? new[] { (Step)p } : (Step[])p).ToArray();
@@ -264,13 +276,7 @@ namespace EasyInv.Tests
                     Step.On<frmMain>(m => m.btnOrders.PerformClick()),
                     NewOrder(0, "2", o =>
                     {
-                        o.txtTax.Text = "8";
-                        Gui.Call(o, "txtTax_Leave", o.txtTax, EventArgs.Empty);
-                        o.cmbDiscountType.SelectedIndex = 1;
-                        o.txtDiscount.Text = "10";
-                        Gui.Call(o, "txtDiscount_Leave", o.txtDiscount, EventArgs.Empty);
-                        o.txtShipping.Text = "5";
-                        Gui.Call(o, "txtShipping_Leave", o.txtShipping, EventArgs.Empty);
+                        TaxDiscountShipping(o);
                         Assert.Equal("$100", o.txtSubtotal.Text);
                         Assert.Equal("$8", o.txtTaxValue.Text);
                         Assert.Equal("$10.8", o.txtDiscountValue.Text);
@@ -388,16 +394,7 @@ namespace EasyInv.Tests
 
                 Gui.Start(Steps(
                     Step.On<frmMain>(m => m.btnOrders.PerformClick()),
-                    NewOrder(0, "2", o =>
-                    {
-                        o.txtTax.Text = "8";
-                        Gui.Call(o, "txtTax_Leave", o.txtTax, EventArgs.Empty);
-                        o.cmbDiscountType.SelectedIndex = 1;
-                        o.txtDiscount.Text = "10";
-                        Gui.Call(o, "txtDiscount_Leave", o.txtDiscount, EventArgs.Empty);
-                        o.txtShipping.Text = "5";
-                        Gui.Call(o, "txtShipping_Leave", o.txtShipping, EventArgs.Empty);
-                    }),
+                    NewOrder(0, "2", TaxDiscountShipping),
                     Step.On<frmMain>(m => m.btnOrders.PerformClick()),
                     NewOrder(0, "5", o => o.cmbOrderStatus.SelectedIndex = 3),
                     Step.On<frmMain>(m => m.btnProfitability.PerformClick()),
