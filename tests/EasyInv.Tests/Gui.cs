@@ -30,9 +30,6 @@ namespace EasyInv.Tests
             UiThread.Start();
         }
 
-        /// <summary>The text of every message box answered by the last Drive.</summary>
-        public static List<string> Messages = new List<string>();
-
         /// <summary>Runs a test body on the UI thread.</summary>
         public static void Run(Action Body)
         {
@@ -60,7 +57,6 @@ namespace EasyInv.Tests
         /// </summary>
         public static void Drive(Action Start, params Step[] Steps)
         {
-            Messages = new List<string>();
             int Next = 0;
             bool Pending = false;
             Exception Failure = null;
@@ -173,7 +169,7 @@ namespace EasyInv.Tests
             return new Step { Name = typeof(T).Name, Matches = f => f is T, Act = f => Act((T)f) };
         }
 
-        /// <summary>Waits for a message box, keeps its text and presses the named button.</summary>
+        /// <summary>Waits for a message box, checks its text and presses the named button.</summary>
         public static Step Box(string Button = "OK", string Expected = null, Action Before = null)
         {
             return new Step
@@ -183,7 +179,6 @@ namespace EasyInv.Tests
                 Act = f =>
                 {
                     string Text = Gui.Get<string>(f, "msgbox_text");
-                    Gui.Messages.Add(Text);
                     if (Expected != null)
                         Assert.Contains(Expected, Text);
                     if (Before != null)
