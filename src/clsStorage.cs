@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
 
 namespace EasyInv
 {
@@ -626,7 +627,10 @@ namespace EasyInv
             FileStream stream = new FileStream(file, FileMode.Create);
             BinaryFormatter formatter = new BinaryFormatter();
 
-            formatter.Serialize(stream, UserEmail);
+            // The mail account's password is stored encrypted for the current user, never as plain text
+            string StoredPassword = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(UserEmail.Password), null, DataProtectionScope.CurrentUser));
+
+            formatter.Serialize(stream, new EmailClass(UserEmail.Email, StoredPassword, UserEmail.SmtpHost, UserEmail.SmtpPort, UserEmail.UseSSL));
             stream.Close();
 
         }
@@ -643,6 +647,11 @@ namespace EasyInv
 
                 UserEmail = (EmailClass)formatter.Deserialize(stream);
                 stream.Close();
+
+                // A file saved before passwords were encrypted holds the plain password, which is kept as it is
+                try { UserEmail.Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(UserEmail.Password), null, DataProtectionScope.CurrentUser)); }
+                catch (FormatException) { }
+                catch (CryptographicException) { }
 
             }
             else

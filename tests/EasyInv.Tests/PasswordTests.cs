@@ -97,11 +97,11 @@ namespace EasyInv.Tests
 
                     Gui.Start(Unlock("secret1"),
                         Step.On<frmMain>(m => m.btnEmail.PerformClick()),
-                        Step.On<frmEmail>(f => { f.txtNewEmail.Text = "me@example.org"; f.txtEmailPassword.Text = "pw1"; f.txtConfirmPassword.Text = "pw1"; f.btnSubmit.PerformClick(); }),
+                        Step.On<frmEmail>(f => { f.txtNewEmail.Text = "me@example.org"; f.txtEmailPassword.Text = "Mail-Pass-1"; f.txtConfirmPassword.Text = "Mail-Pass-1"; f.btnSubmit.PerformClick(); }),
                         Step.Box("OK", "not a supported email address"),
                         Step.On<frmEmail>(f => { f.txtNewEmail.Text = "me@gmail.com"; f.txtConfirmPassword.Text = "pw2"; f.btnSubmit.PerformClick(); }),
                         Step.Box("OK", "The two passwords do not match!"),
-                        Step.On<frmEmail>(f => { f.txtConfirmPassword.Text = "pw1"; f.btnSubmit.PerformClick(); }),
+                        Step.On<frmEmail>(f => { f.txtConfirmPassword.Text = "Mail-Pass-1"; f.btnSubmit.PerformClick(); }),
                         Step.Box("OK", "Your email address has been saved!"),
                         // The saved record is the setting that points the test email at this machine
                         Step.Box("Yes", "send a test email", () =>
@@ -110,6 +110,10 @@ namespace EasyInv.Tests
                             Assert.Equal(587, clsStorage.UserEmail.SmtpPort);
                             Assert.True(clsStorage.UserEmail.UseSSL);
                             Assert.True(File.Exists(EmailFile));
+                            // The mail account's password is not kept as plain text, and reads back
+                            Assert.DoesNotContain("Mail-Pass-1", File.ReadAllText(EmailFile));
+                            clsStorage.LoadEmail();
+                            Assert.Equal("Mail-Pass-1", clsStorage.UserEmail.Password);
                             clsStorage.UserEmail.SmtpHost = "127.0.0.1";
                             clsStorage.UserEmail.SmtpPort = Server.Port;
                             clsStorage.UserEmail.UseSSL = false;
