@@ -60,12 +60,16 @@ namespace EasyInv
                 table.Add(y, ysegments);
             }
 
-            // loop through each segment. start from the beginning of the strings. as soon as one segment of the string is
-            // inequal, it determines which string comes first
+            // loop through each segment. start from the beginning of the strings. as soon as one segment of the string
+            // compares inequal, it determines which string comes first ("01" and "1" compare equal, so the loop goes on)
             for (int i = 0; i < xsegments.Length && i < ysegments.Length; i++)
             {
                 if (xsegments[i] != ysegments[i])
-                    return PartCompare(xsegments[i], ysegments[i], ReverseOrder);
+                {
+                    int result = PartCompare(xsegments[i], ysegments[i], ReverseOrder);
+                    if (result != 0)
+                        return result;
+                }
             }
 
             // When all shared segments match, the string with more segments sorts first, and this

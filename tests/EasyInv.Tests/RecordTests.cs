@@ -445,6 +445,11 @@ namespace EasyInv.Tests
                         f.Close();
                     }),
                     Step.On<frmMain>(m => m.Close())));
+
+                // Numbers that differ only in leading zeros leave the order to what follows them
+                ListViewItemComparer ByText = new ListViewItemComparer(0, false);
+                Assert.True(ByText.Compare(new ListViewItem("Box 01 b"), new ListViewItem("Box 1 a")) > 0);
+                Assert.True(ByText.Compare(new ListViewItem("Box 1 a"), new ListViewItem("Box 01 b")) < 0);
             });
         }
 
