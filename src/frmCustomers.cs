@@ -190,10 +190,10 @@ namespace EasyInv
 			int CurrRow = clsStorage.ConvertToInt(txtCustomerID.Text) - 1;
 			//Check if the value is greater than the actual number of rows, and set it to the last index if it is.
 			if (CurrRow >= lstCustomers.Items.Count) { CurrRow = lstCustomers.Items.Count - 1; }
+			//Make sure that it doesn't ask the user if they want to save changes when another customer is loaded (the shown one keeps its edits).
+			if (CurrRow > -1 && CurrRow != PrevCustomerNum) { AnyChanges = false; }
 			//Lastly, set the selected index item based on what the user input.
 			lstCustomers.SelectedIndex = CurrRow;
-			//Make sure that it doesn't ask the user if they want to save changes.
-			AnyChanges = false;
 		}
 
 		/*
@@ -550,6 +550,7 @@ namespace EasyInv
 			this.txtCustomerNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.txtCustomerNotes.Size = new System.Drawing.Size(360, 51);
 			this.txtCustomerNotes.TabIndex = 9;
+			this.txtCustomerNotes.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblCustomerNotes
 			// 
@@ -571,6 +572,7 @@ namespace EasyInv
 			this.txtCountry.TabIndex = 8;
 			this.txtCountry.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtCountry.WordWrap = false;
+			this.txtCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblCountry
 			// 
@@ -592,6 +594,7 @@ namespace EasyInv
 			this.txtEmailAddress.TabIndex = 3;
 			this.txtEmailAddress.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtEmailAddress.WordWrap = false;
+			this.txtEmailAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblEmailAddress
 			// 
@@ -676,6 +679,7 @@ namespace EasyInv
 			this.txtPhoneNumber.TabIndex = 2;
 			this.txtPhoneNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtPhoneNumber.WordWrap = false;
+			this.txtPhoneNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblPhoneNumber
 			// 
@@ -897,6 +901,7 @@ namespace EasyInv
 			this.txtCity.TabIndex = 5;
 			this.txtCity.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtCity.WordWrap = false;
+			this.txtCity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblCity
 			// 
@@ -918,6 +923,7 @@ namespace EasyInv
 			this.txtState.TabIndex = 6;
 			this.txtState.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtState.WordWrap = false;
+			this.txtState.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblState
 			// 
@@ -939,6 +945,7 @@ namespace EasyInv
 			this.txtAddress.TabIndex = 4;
 			this.txtAddress.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtAddress.WordWrap = false;
+			this.txtAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblAddress
 			// 
@@ -960,6 +967,7 @@ namespace EasyInv
 			this.txtCustomerName.TabIndex = 1;
 			this.txtCustomerName.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtCustomerName.WordWrap = false;
+			this.txtCustomerName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
 			// 
 			// lblCustomerName
 			// 

@@ -347,6 +347,7 @@ namespace EasyInv
             this.txtEmployeeNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtEmployeeNotes.Size = new System.Drawing.Size(360, 51);
             this.txtEmployeeNotes.TabIndex = 12;
+            this.txtEmployeeNotes.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
             // 
             // lblEmployeeNotes
             // 
@@ -368,6 +369,7 @@ namespace EasyInv
             this.txtCountry.TabIndex = 11;
             this.txtCountry.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtCountry.WordWrap = false;
+            this.txtCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
             // 
             // lblCountry
             // 
@@ -453,6 +455,7 @@ namespace EasyInv
             this.txtEmailAddress.TabIndex = 4;
             this.txtEmailAddress.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtEmailAddress.WordWrap = false;
+            this.txtEmailAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OtherKeyPresses);
             // 
             // btnDateEmployed
             // 

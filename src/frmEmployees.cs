@@ -160,10 +160,10 @@ namespace EasyInv
             // The last item is usually the blank new-employee row, so an ID past the end opens
             // that row.
             if (ListIndex >= lstEmployees.Items.Count) ListIndex = lstEmployees.Items.Count - 1;
+            // Moving to another employee through the search is navigation, not an edit, so the
+            // unsaved-changes prompt should not fire; staying on the shown one keeps its edits.
+            if (ListIndex > -1 && ListIndex != PrevEmployeeNum) AnyChanges = false;
             lstEmployees.SelectedIndex = ListIndex;
-            // Moving through the search is navigation, not an edit, so the unsaved-changes prompt
-            // should not fire.
-            AnyChanges = false;
         }
 
         //  VALIDATE DATA.

@@ -754,6 +754,8 @@ namespace EasyInv
             else
             {
                 e.Handled = ((clsStorage.IsNumeric(KeyString) == false && (e.KeyChar != Backspace)) && KeyString.Equals(clsStorage.DecimalSeparator) == false) == true;
+
+                this.AnyChanges = true;
             }
         }
 
@@ -904,8 +906,12 @@ namespace EasyInv
             {
                 SelectedIndex = lstOrders.Items.Count - 1;
             }
+            // Only loading another order leaves the shown order's edits behind
+            if (SelectedIndex > -1 && SelectedIndex != PrevOrderNum)
+            {
+                this.AnyChanges = false;
+            }
             lstOrders.SelectedIndex = SelectedIndex;
-            this.AnyChanges = false;
         }
 
         /// <summary>

@@ -478,9 +478,13 @@ namespace EasyInv
 			{
 				ProductSKUNum = lstProductSkus.Items.Count - 1;
 			}
+			// Jumping to another unit discards any unsaved edit, so the change flag is cleared; staying
+			// on the shown unit keeps it.
+			if (ProductSKUNum > -1 && ProductSKUNum != PrevProductSKUNum)
+			{
+				AnyChanges = false;
+			}
 			lstProductSkus.SelectedIndex = ProductSKUNum;
-			// Jumping to another unit discards any unsaved edit, so the change flag is cleared.
-			AnyChanges = false;
 		}
 
 		private void lstProductSkus_SelectedIndexChanged(object sender, EventArgs e)

@@ -266,9 +266,13 @@ namespace EasyInv
                 TargetProductNum = lstProducts.Items.Count - 1;
             }
 
+            // Jumping to another product discards pending edits without the close prompt; staying on
+            // the shown one keeps them.
+            if (TargetProductNum > -1 && TargetProductNum != PrevProductNum)
+            {
+                AnyChanges = false;
+            }
             lstProducts.SelectedIndex = TargetProductNum;
-            // Jumping to another product discards pending edits without the close prompt.
-            AnyChanges = false;
         }
 
         /// <summary>
@@ -449,6 +453,7 @@ namespace EasyInv
             {
                 //No decimal separator is in the textbox; allow numbers and backspace and the decimal separator.
                 e.Handled = !(clsStorage.IsNumeric(CurrentChar) == true || (e.KeyChar == BackSpaceChar) || CurrentChar.Equals(clsStorage.DecimalSeparator) == true);
+                AnyChanges = true; //We'll mark any key press as the user making changes for best precaution.
             }
         }
 

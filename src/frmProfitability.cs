@@ -564,7 +564,13 @@ namespace EasyInv
             // An empty or "Company Start" box has no date to parse, so the calendar opens on today
             // instead.
             if (txtbox.Text.Equals("Company Start") || txtbox.Text.Equals(string.Empty))
+            {
                 Calendar.SelectionStart = DateTime.Today;
+                // Moving the calendar raises DateChanged, so the start box is set back to the
+                // company start until a date is picked.
+                if (TheStartDate)
+                    txtbox.Text = "Company Start";
+            }
 
             else
                 Calendar.SelectionStart = Convert.ToDateTime(txtbox.Text);

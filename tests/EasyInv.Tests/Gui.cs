@@ -125,6 +125,18 @@ namespace EasyInv.Tests
             Owner.GetType().GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Owner, Args);
         }
 
+        /// <summary>Types into a box key by key: each key goes through the box's KeyPress handlers, and the keys they let through land in it.</summary>
+        public static void Type(TextBox Box, string Keys)
+        {
+            foreach (char Key in Keys)
+            {
+                KeyPressEventArgs Press = new KeyPressEventArgs(Key);
+                Call(Box, "OnKeyPress", Press);
+                if (!Press.Handled)
+                    Box.AppendText(Key.ToString());
+            }
+        }
+
         /// <summary>
         /// A new empty data folder that clsStorage points at, as on a first run.
         /// </summary>

@@ -116,8 +116,13 @@ namespace EasyInv.Tests
                         Assert.Equal(new[] { "3" }, Rows(f.ProductView, 2));
                         Assert.Equal(new[] { "1" }, Rows(f.OrderView, 0));
                         Assert.Equal("3", f.txtTotalSales.Text);
+
+                        // A typed note stays unsaved when the ID search finds the same employee
+                        Gui.Type(f.txtEmployeeNotes, "Night shift");
+                        f.txtEmployeeID.Text = "1";
                         f.Close();
                     }),
+                    Step.Box("Yes", "Any unsaved changes will be discarded."),
                     Step.On<frmMain>(m => m.Close())));
 
                 // What was saved is there after a restart
@@ -154,8 +159,12 @@ namespace EasyInv.Tests
                         Assert.Equal(new[] { "4" }, Rows(f.ProductView, 2));
                         Assert.Equal(new[] { "1" }, Rows(f.OrderView, 0));
                         Assert.Equal("4", f.txtTotalPurchases.Text);
+
+                        // A typed note is an unsaved change, so closing asks first
+                        Gui.Type(f.txtCustomerNotes, "Prefers email");
                         f.Close();
                     }),
+                    Step.Box("Yes", "Any unsaved changes will be discarded."),
                     Step.On<frmMain>(m => m.Close())));
 
                 Gui.Start(Step.On<frmMain>(m => m.Close()));
@@ -190,8 +199,13 @@ namespace EasyInv.Tests
                         f.txtStartingStock.Text = "2";
                         Gui.Call(f, "txtStartingStock_Leave", f.txtStartingStock, EventArgs.Empty);
                         f.btnSaveProduct.PerformClick();
+
+                        // A price typed with no decimal separator is an unsaved change too
+                        f.txtProductPrice.Clear();
+                        Gui.Type(f.txtProductPrice, "8");
                         f.Close();
                     }),
+                    Step.Box("Yes", "Any unsaved changes will be discarded."),
                     // Three orders each sell the first of two products
                     Step.On<frmMain>(m => m.btnOrders.PerformClick()), NewOrder(0, "1"),
                     Step.On<frmMain>(m => m.btnOrders.PerformClick()), NewOrder(0, "1"),
@@ -256,7 +270,14 @@ namespace EasyInv.Tests
                     }),
                     Step.On<frmInputBox>(i => { i.txtInput.Text = "nothing"; i.btnSubmit.PerformClick(); }),
                     Step.Box("OK", "The specified Product SKU could not be found."),
-                    Step.On<frmProductSkus>(k => k.Close()),
+                    // An edited SKU stays unsaved when the ID search box is entered
+                    Step.On<frmProductSkus>(k =>
+                    {
+                        k.txtProductSku.Text = "G-0003";
+                        Gui.Call(k.txtProductSkuID, "OnEnter", EventArgs.Empty);
+                        k.Close();
+                    }),
+                    Step.Box("Yes", "Any unsaved changes will be discarded."),
                     Step.On<frmProducts>(f => f.Close()),
                     Step.On<frmMain>(m => m.Close())));
 
@@ -321,7 +342,9 @@ namespace EasyInv.Tests
                         Assert.False(f.btnSaveProduct.Enabled);
                         f.Close();
                     }),
-                    Step.On<frmOrders>(o => o.Close()),
+                    // Shipping typed with no decimal separator is an unsaved change
+                    Step.On<frmOrders>(o => { o.txtShipping.Clear(); Gui.Type(o.txtShipping, "7"); o.Close(); }),
+                    Step.Box("Yes", "Any unsaved changes will be discarded."),
                     Step.On<frmMain>(m => m.Close())));
 
                 Assert.Contains("Ada (ID: 1) processed Order #1 at", Activity);
@@ -418,6 +441,15 @@ namespace EasyInv.Tests
                         Assert.Equal("Ada (ID: 1) - 2 Sales", f.txtEmployee.Text);
                         Assert.Equal("Widget (ID: 1) - 2 Sales", f.txtProduct.Text);
                         Assert.Equal("Grace (ID: 1) - 2 Purchases", f.txtCustomer.Text);
+
+                        // An end date picked on the calendar, then the start calendar opened: the
+                        // start stays the company start
+                        f.btnClear.PerformClick();
+                        f.btnEndDate.PerformClick();
+                        f.Calendar.SelectionStart = DateTime.Today.AddDays(-1);
+                        f.btnStartDate.PerformClick();
+                        Assert.Equal("Company Start", f.txtStartDate.Text);
+                        Assert.Equal(DateTime.Today.AddDays(-1).ToShortDateString(), f.txtEndDate.Text);
                         f.Close();
                     }),
                     Step.On<frmMain>(m => m.Close())));
