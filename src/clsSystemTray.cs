@@ -99,7 +99,8 @@ namespace EasyInv
             MainMenu.WindowState = FormWindowState.Normal;
             MainMenu.Show();
             // Disposing removes the icon from the notification area; without it a stale icon would
-            // remain.
+            // remain. Its menu is built anew with the next icon.
+            NoProbIcon.ContextMenu.Dispose();
             NoProbIcon.Dispose();
         }
 

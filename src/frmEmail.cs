@@ -133,9 +133,8 @@ namespace EasyInv
                     return;
             }
 
-            // The trimmed password is compared with the untrimmed confirmation, so "abc " and "abc
-            // " differ here ("abc" vs "abc ").
-            if (!(EmailPassword.Equals(txtConfirmPassword.Text)))
+            // Both passwords are compared trimmed, as the password is stored.
+            if (!(EmailPassword.Equals(txtConfirmPassword.Text.Trim())))
             {
                 MessageBox.Show("The two passwords do not match!", "EasyInv", MessageBoxButtons.OK);
                 return;
@@ -220,7 +219,6 @@ namespace EasyInv
             txtCurrentEmail.Clear();
             txtNewEmail.Clear();
             txtEmailPassword.Clear();
-            base.Dispose();
         }
     }
 }

@@ -393,6 +393,8 @@ namespace EasyInv
         private void ShowScreen(Form Screen)
         {
             Screen.ShowDialog(this);
+            // A screen is released once it has closed
+            Screen.Dispose();
 
             // Under Mono a dialog that disposes itself as it closes can leave the menu disabled;
             // a screen that ended the program has disposed the menu, whose loop Mono's quit can

@@ -1387,6 +1387,7 @@ namespace EasyInv
             frmProducts ProductForm = new frmProducts();
 
             ProductForm.ShowDialog(this);
+            ProductForm.Dispose();
         }
 
         /// <summary>
@@ -1425,7 +1426,7 @@ namespace EasyInv
                 this.ProductSKUList.Add(tempForm.ProductSkuNums);
             }
 
-            tempForm.Close();
+            tempForm.Dispose();
         }
 
         /// <summary>
@@ -1583,6 +1584,7 @@ namespace EasyInv
                 LogoHeight = TheImage.Height > 200 ? 200 : TheImage.Height;
 
                 e.Graphics.DrawImage(TheImage, new Rectangle((e.PageBounds.Right - LogoWidth) / 2, e.MarginBounds.Top, LogoWidth, LogoHeight));
+                TheImage.Dispose();
 
                 CurrentLocation.Y += LogoHeight;
             }

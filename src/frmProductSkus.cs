@@ -603,33 +603,35 @@ namespace EasyInv
 
 		private void btnSearchSKU_Click(object sender, EventArgs e)
 		{
-			frmInputBox AskInput = new frmInputBox("EasyInv", "Please enter the Product SKU you would like to search for.", false);
-			if (AskInput.ShowDialog() == DialogResult.OK)
+			using (frmInputBox AskInput = new frmInputBox("EasyInv", "Please enter the Product SKU you would like to search for.", false))
 			{
-				string Query = AskInput.GetInputText;
-				Cursor = Cursors.WaitCursor;
-
-				for (int OuterCtr = 0; OuterCtr < clsStorage.Products.Count; OuterCtr++)
+				if (AskInput.ShowDialog() == DialogResult.OK)
 				{
-					for (int InnerCtr = 0; InnerCtr < clsStorage.Products[OuterCtr].ProductSKU.Count; InnerCtr++)
-					{
-						// Matching is exact and case-sensitive, and stops at the first hit in
-						// product order, then unit order.
-						if (clsStorage.Products[OuterCtr].ProductSKU[InnerCtr].SKU.Equals(Query))
-						{
-							// The product is selected in the owning products list first, then the
-							// unit index is selected in this form's list.
-							Products.lstProducts.SelectedIndex = OuterCtr;
-							lstProductSkus.SelectedIndex = InnerCtr;
+					string Query = AskInput.GetInputText;
+					Cursor = Cursors.WaitCursor;
 
-							Cursor = Cursors.Default;
-							return;
+					for (int OuterCtr = 0; OuterCtr < clsStorage.Products.Count; OuterCtr++)
+					{
+						for (int InnerCtr = 0; InnerCtr < clsStorage.Products[OuterCtr].ProductSKU.Count; InnerCtr++)
+						{
+							// Matching is exact and case-sensitive, and stops at the first hit in
+							// product order, then unit order.
+							if (clsStorage.Products[OuterCtr].ProductSKU[InnerCtr].SKU.Equals(Query))
+							{
+								// The product is selected in the owning products list first, then the
+								// unit index is selected in this form's list.
+								Products.lstProducts.SelectedIndex = OuterCtr;
+								lstProductSkus.SelectedIndex = InnerCtr;
+
+								Cursor = Cursors.Default;
+								return;
+							}
 						}
 					}
-				}
 
-				Cursor = Cursors.Default;
-				MessageBox.Show("The specified Product SKU could not be found.", "No match", MessageBoxButtons.OK);
+					Cursor = Cursors.Default;
+					MessageBox.Show("The specified Product SKU could not be found.", "No match", MessageBoxButtons.OK);
+				}
 			}
 		}
 

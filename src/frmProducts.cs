@@ -734,6 +734,7 @@ namespace EasyInv
                 int ImageWidth = (CompanyLogo.Width > 500) ? 500 : CompanyLogo.Width;
                 int ImageHeight = (CompanyLogo.Height > 200) ? 200 : CompanyLogo.Height;
                 e.Graphics.DrawImage(CompanyLogo, new Rectangle(((e.PageBounds.Right - ImageWidth) / 2), e.MarginBounds.Top, ImageWidth, ImageHeight)); //Prints at the top of the page.
+                CompanyLogo.Dispose(); //Releases the logo file.
 
                 CurrentLocation.Y += ImageHeight;
             }

@@ -259,24 +259,25 @@ namespace EasyInv
 
                 if (clsStorage.Password.Password.Length >= 6)
                 {
-                    frmInputBox inputBox = new frmInputBox("Password Request", "Please enter your EasyInv password for the newly-specified EasyInv data location.", true);
-
-                    if (inputBox.ShowDialog() == DialogResult.OK)
+                    using (frmInputBox inputBox = new frmInputBox("Password Request", "Please enter your EasyInv password for the newly-specified EasyInv data location.", true))
                     {
-                        string typedPass = inputBox.GetInputText;
-
-                        if (!typedPass.Equals(clsStorage.Password.Password))
+                        if (inputBox.ShowDialog() == DialogResult.OK)
                         {
-                            MessageBox.Show("The inputted password was incorrect. The application will now close.", "EasyInv", MessageBoxButtons.OK);
+                            string typedPass = inputBox.GetInputText;
+
+                            if (!typedPass.Equals(clsStorage.Password.Password))
+                            {
+                                MessageBox.Show("The inputted password was incorrect. The application will now close.", "EasyInv", MessageBoxButtons.OK);
+                                clsStorage.EndProgram();
+                                return;
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("You did not submit a password. The application will now close.", "EasyInv", MessageBoxButtons.OK);
                             clsStorage.EndProgram();
                             return;
                         }
-                    }
-                    else
-                    {
-                        MessageBox.Show("You did not submit a password. The application will now close.", "EasyInv", MessageBoxButtons.OK);
-                        clsStorage.EndProgram();
-                        return;
                     }
 
                     SetPasswordButtons(true);
@@ -316,45 +317,47 @@ namespace EasyInv
 
         private void btnDataFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
-            folderBrowser.Description = "Please select the folder you would like to specify as the data location for your EasyInv information.";
-
-            if (txtDataFolder.Text.Length > 1 && Directory.Exists(txtDataFolder.Text))
-                folderBrowser.SelectedPath = clsStorage.GeneralDir;
-
-            string folder;
-            bool DairySaved = false;
-
-            do
+            using (FolderBrowserDialog folderBrowser = new FolderBrowserDialog())
             {
-                if (folderBrowser.ShowDialog() == DialogResult.OK)
-                {
-                    folder = folderBrowser.SelectedPath;
+                folderBrowser.Description = "Please select the folder you would like to specify as the data location for your EasyInv information.";
 
-                    if (Directory.Exists(folder))
+                if (txtDataFolder.Text.Length > 1 && Directory.Exists(txtDataFolder.Text))
+                    folderBrowser.SelectedPath = clsStorage.GeneralDir;
+
+                string folder;
+                bool DairySaved = false;
+
+                do
+                {
+                    if (folderBrowser.ShowDialog() == DialogResult.OK)
                     {
-                        if (clsStorage.GeneralDir.Equals(folder))
-                            MessageBox.Show("The directory you have selected is already your EasyInv data location!", "EasyInv", MessageBoxButtons.OK);
-                        else
+                        folder = folderBrowser.SelectedPath;
+
+                        if (Directory.Exists(folder))
                         {
-                            DialogResult diaChoice = MessageBox.Show("EasyInv will need to load the new data if you change the data location for your EasyInv information. Are you sure you want to change the data location for your EasyInv information?", "EasyInv", MessageBoxButtons.YesNo);
-                            
-                            if (diaChoice == DialogResult.Yes)
-                                DairySaved = clsStorage.SaveDataLocation(folder);
+                            if (clsStorage.GeneralDir.Equals(folder))
+                                MessageBox.Show("The directory you have selected is already your EasyInv data location!", "EasyInv", MessageBoxButtons.OK);
                             else
-                                return;
+                            {
+                                DialogResult diaChoice = MessageBox.Show("EasyInv will need to load the new data if you change the data location for your EasyInv information. Are you sure you want to change the data location for your EasyInv information?", "EasyInv", MessageBoxButtons.YesNo);
+                            
+                                if (diaChoice == DialogResult.Yes)
+                                    DairySaved = clsStorage.SaveDataLocation(folder);
+                                else
+                                    return;
+                            }
                         }
+                        else
+                            MessageBox.Show("The folder you have specified does not exist! Please specify a different data location for your EasyInv information.", "EasyInv", MessageBoxButtons.OK);
                     }
                     else
-                        MessageBox.Show("The folder you have specified does not exist! Please specify a different data location for your EasyInv information.", "EasyInv", MessageBoxButtons.OK);
-                }
-                else
-                    return;
+                        return;
 
-            } while (!DairySaved);
+                } while (!DairySaved);
 
 
-            ChangeDataLocation(folder);
+                ChangeDataLocation(folder);
+            }
         }
 
         private void txtDataFolder_Leave(object sender, EventArgs e)
@@ -376,6 +379,9 @@ namespace EasyInv
                 }
                 else
                     MessageBox.Show("The folder you have specified does not exist! Please specify a different data location for your EasyInv information.", "EasyInv", MessageBoxButtons.OK);
+
+                // The rejected folder gives way to the data location still in use
+                txtDataFolder.Text = clsStorage.GeneralDir;
             }
         }
 
