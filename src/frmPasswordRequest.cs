@@ -186,35 +186,37 @@ namespace EasyInv
 
         private void btnDataFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
-            folderBrowser.Description = "Please select the folder you would like to specify as the data location for your EasyInv information.";
-            
-            if (Directory.Exists(clsStorage.GeneralDir))
-                folderBrowser.SelectedPath = clsStorage.GeneralDir;
-            
-            String folder;
-            bool DairySaved = false;
-
-            do
+            using (FolderBrowserDialog folderBrowser = new FolderBrowserDialog())
             {
-                if (folderBrowser.ShowDialog() == DialogResult.OK)
-                {
-                    folder = folderBrowser.SelectedPath;
+                folderBrowser.Description = "Please select the folder you would like to specify as the data location for your EasyInv information.";
+            
+                if (Directory.Exists(clsStorage.GeneralDir))
+                    folderBrowser.SelectedPath = clsStorage.GeneralDir;
+            
+                String folder;
+                bool DairySaved = false;
 
-                    if (Directory.Exists(folder))
+                do
+                {
+                    if (folderBrowser.ShowDialog() == DialogResult.OK)
                     {
-                        if (clsStorage.GeneralDir.Equals(folder))
-                            MessageBox.Show("The directory you have selected is already your EasyInv data location!", "EasyInv", MessageBoxButtons.OK);
+                        folder = folderBrowser.SelectedPath;
+
+                        if (Directory.Exists(folder))
+                        {
+                            if (clsStorage.GeneralDir.Equals(folder))
+                                MessageBox.Show("The directory you have selected is already your EasyInv data location!", "EasyInv", MessageBoxButtons.OK);
+                            else
+                                DairySaved = clsStorage.SaveDataLocation(folder);
+                        }
                         else
-                            DairySaved = clsStorage.SaveDataLocation(folder);
+                            MessageBox.Show("The folder you have specified does not exist! Please specify a different data location for your EasyInv information.", "EasyInv", MessageBoxButtons.OK);
                     }
                     else
-                        MessageBox.Show("The folder you have specified does not exist! Please specify a different data location for your EasyInv information.", "EasyInv", MessageBoxButtons.OK);
-                }
-                else
-                    return;
+                        return;
 
-            } while (!DairySaved);
+                } while (!DairySaved);
+            }
 
 
             main.CheckDirs();
